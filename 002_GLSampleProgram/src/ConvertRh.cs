@@ -1,0 +1,11 @@
+namespace GLSampleProgram
+{
+	public class ConvertRh : ConvertEu
+	{
+		public ConvertRh()
+		{
+			// Maps 0–20000 counts to 0–10000 with exp 2, so full scale reads 100.00 %.
+			base.Eu = new Eu(0L, 20000L, 0L, 10000L, 2, "%");
+		}
+	}
+}

@@ -1,0 +1,92 @@
+using Microsoft.VisualStudio.TestTools.UnitTesting;
+using GLSampleProgram;
+using DevIo;
+using System.Diagnostics;
+using System.Collections;
+
+
+
+namespace GLSampleProgram.Tests
+{
+    /// <summary>
+    /// This test needs a logger connected over USB. Only TCP and USB are handled in the switch, so
+    /// any other connectType leaves devio unopened.
+    /// </summary>
+    [TestClass()]
+    public class FileTransferTest
+    {
+        [TestMethod()]
+        public void GetFileDataFileTransfer()
+        {
+            // 接続
+            enIfType connectType = enIfType.USB;
+            // The address and port are used only when connectType is TCP.
+            string connectStr = "192.168.0.1";
+            int connectIntestr = 8023;
+            int connectUsbIndex = 0;
+            DevIo.DevIo devio = DevIo.DevIo.Factory(connectType);
+            switch (connectType)
+            {
+                case enIfType.TCP:
+                    Assert.IsTrue(devio.Open(connectStr, connectIntestr));
+                    break;
+                case enIfType.USB:
+                    Assert.IsTrue(devio.Open(connectUsbIndex));
+                    break;
+            }
+
+            //ファイル転送
+            FileTransfer fileTransfer = new FileTransfer(ref devio);
+            string ldPath = @"MEM";
+            // The return value of TransOpen and of the header and data reads is not asserted; only
+            // closing is checked.
+            bool ret = fileTransfer.TransOpen(ldPath);
+
+            //変換の初期化
+            string trsHeaderStr;
+            ret = fileTransfer.GetTransHeaderString(out trsHeaderStr);
+            // The converter is built from the transfer header, so it must be created after
+            // TransOpen and before any GetTransData call that takes it.
+            AdConvert adCnv = new AdConvert();
+            adCnv.Create(trsHeaderStr);
+
+            //全レコードデータ取得
+            ArrayList transDataList;
+            st_AdConvertData conversedData = new st_AdConvertData();
+            // At most 19 records are read, starting from 1. The loop ends early when unit 1,
+            // channel 1 is not found in the data.
+            for (int rec = 1; rec < 20; rec++)
+            {
+                ret = fileTransfer.GetTransData(ref adCnv, out transDataList, rec, 0);
+                //ユニット=1 / チャネル=1 を取り出す
+                int unitNo = 1;
+                int chNo = 1;
+    
+                int lst = fileTransfer.SearchTransData(ref adCnv, unitNo, chNo);
+
+                if (-1 == lst)
+                {
+                    break;
+                }
+
+                // The index from SearchTransData points into transDataList, and each element is
+                // unboxed as long. Any other element type would throw an InvalidCastException.
+                long ad = (long)transDataList[lst];
+
+                adCnv.Exec(unitNo, chNo, ad, ref conversedData);
+                Trace.WriteLine(string.Format("CnvName ={0}, Unit={1}, Ch={2}, Range={3}, AD={4}, Data={5}, Str={6} {7} [{8}],[Teds = {9}]",
+                    conversedData.CnvName, conversedData.Uint, conversedData.Ch, conversedData.RangeName,
+                    conversedData.Ad, conversedData.CnvData, conversedData.StrCnvData, conversedData.ExpUnitName, conversedData.AmpUnitName, 
+                    conversedData.Teds));
+            }
+
+            // Closing runs in the reverse order of opening: converter first, then transfer, then
+            // the device.
+            adCnv.Close();
+            ret = fileTransfer.TransClose();
+            Assert.IsTrue(ret);
+            ret = devio.Close();
+            Assert.IsTrue(ret);
+        }
+    }
+}
