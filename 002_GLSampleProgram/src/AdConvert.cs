@@ -227,8 +227,8 @@ namespace GLSampleProgram
             string strCnvData;
 
             // Every per-call field is reset first, because the class reuses them between channels.
-            // A leftover RangeObj, en or Teds from the previous channel would otherwise leak into
-            // this conversion. CnvData starts as NaN, so a failed call never looks like a real
+            // A leftover RangeObj, RangeName, en or Teds from the previous channel would otherwise
+            // leak into this conversion. CnvData starts as NaN, so a failed call never looks like a real
             // zero reading.
             AdConvertData.CnvData = Double.NaN;
             AdConvertData.ExpUnitName = "";
@@ -239,6 +239,7 @@ namespace GLSampleProgram
             TempFactor = 0;
             Appliedcurrent = "";
             Teds = false;
+            RangeName = "";
 
             RangeObj = null;
 
@@ -370,8 +371,7 @@ namespace GLSampleProgram
                         if (RangeName == "")
                         {
                             // Mode builders that don't name a range leave RangeName empty and get
-                            // the range code's name. RangeName is not reset per call, so a name
-                            // set for an earlier channel stays in effect.
+                            // the range code's name.
                             RangeName = RangeObj.Code.ToString();
                         }
                     }

@@ -256,8 +256,9 @@ namespace GLSampleProgram
                 // 転送データ有り
                 while (recLen > 0)
                 {
-                    // Entries are read in DataOrderList order from index 1, so the list must
-                    // describe the record in its byte layout or the sizes drift.
+                    // Entries are read in DataOrderList order from index 1, starting again for
+                    // each record, so the list must describe the record in its byte layout or the
+                    // sizes drift.
                     type = (string)AdConvertObj.DataOrderList[nStart];
                     // The first five characters of each entry choose the size: "Pulse" takes 4
                     // bytes, everything else takes 2.
@@ -290,6 +291,8 @@ namespace GLSampleProgram
                     }
 
                     nStart++;
+                    if (nStart == AdConvertObj.DataOrderList.Count)
+                        nStart = 1;     // 次のレコード
                 }
                 // The two trailing bytes after the data block are read and dropped to keep the
                 // stream aligned.

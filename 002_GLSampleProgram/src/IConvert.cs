@@ -1,6 +1,13 @@
 namespace GLSampleProgram
 {
 	/// <summary>
+	/// 変換インターフェース: marks a converter; the typed Exec forms are in the two below
+	/// </summary>
+	interface IConvert
+	{
+	}
+
+	/// <summary>
 	/// 変換インターフェース（double型）
 	/// </summary>
 	interface IConvertDobule

@@ -757,4 +757,1365 @@ namespace GLSampleProgram
         }
     }
 
+	/// <summary> 
+	/// 直流電圧レンジ: ConvertDc shows ad / Div, so Div is 20000 counts over the span.
+	/// </summary>
+	public class Range20mV : Range
+    {
+		public Range20mV()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_20MV; }
+        }
+
+        public override double Div
+        {
+            get { return 1000; }
+        }
+
+        public override double Exp
+        {
+            get { return 1; }
+        }
+
+        public override string Format
+        {
+            get { return "0.000"; }
+        }
+
+        public override string Unit
+        {
+            get { return "mV"; }
+        }
+    }
+
+	/// <summary> 
+	/// Range50mVの枠組み
+	/// </summary>
+	public class Range50mV : Range20mV
+    {
+		public Range50mV()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_50MV; }
+        }
+
+        public override double Div
+        {
+            get { return 400; }
+        }
+    }
+
+	/// <summary> 
+	/// Range100mVの枠組み
+	/// </summary>
+	public class Range100mV : Range20mV
+    {
+		public Range100mV()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_100MV; }
+        }
+
+        public override double Div
+        {
+            get { return 200; }
+        }
+
+        public override double Exp
+        {
+            get { return 2; }
+        }
+
+        public override string Format
+        {
+            get { return "0.00"; }
+        }
+    }
+
+	/// <summary> 
+	/// Range200mVの枠組み
+	/// </summary>
+	public class Range200mV : Range100mV
+    {
+		public Range200mV()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_200MV; }
+        }
+
+        public override double Div
+        {
+            get { return 100; }
+        }
+    }
+
+	/// <summary> 
+	/// Range500mVの枠組み
+	/// </summary>
+	public class Range500mV : Range100mV
+    {
+		public Range500mV()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_500MV; }
+        }
+
+        public override double Div
+        {
+            get { return 40; }
+        }
+    }
+
+	/// <summary> 
+	/// Range1Vの枠組み
+	/// </summary>
+	public class Range1V : Range20mV
+    {
+		public Range1V()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_1V; }
+        }
+
+        public override double Div
+        {
+            get { return 20000; }
+        }
+
+        public override double Exp
+        {
+            get { return 0; }
+        }
+
+        public override string Format
+        {
+            get { return "0.0000"; }
+        }
+
+        public override string Unit
+        {
+            get { return "V"; }
+        }
+    }
+
+	/// <summary> 
+	/// Range2Vの枠組み
+	/// </summary>
+	public class Range2V : Range1V
+    {
+		public Range2V()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_2V; }
+        }
+
+        public override double Div
+        {
+            get { return 10000; }
+        }
+    }
+
+	/// <summary> 
+	/// Range5Vの枠組み
+	/// </summary>
+	public class Range5V : Range1V
+    {
+		public Range5V()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_5V; }
+        }
+
+        public override double Div
+        {
+            get { return 4000; }
+        }
+    }
+
+	/// <summary> 
+	/// Range10Vの枠組み
+	/// </summary>
+	public class Range10V : Range1V
+    {
+		public Range10V()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_10V; }
+        }
+
+        public override double Div
+        {
+            get { return 2000; }
+        }
+
+        public override double Exp
+        {
+            get { return 1; }
+        }
+
+        public override string Format
+        {
+            get { return "0.000"; }
+        }
+    }
+
+	/// <summary> 
+	/// Range20Vの枠組み
+	/// </summary>
+	public class Range20V : Range10V
+    {
+		public Range20V()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_20V; }
+        }
+
+        public override double Div
+        {
+            get { return 1000; }
+        }
+    }
+
+	/// <summary> 
+	/// Range50Vの枠組み
+	/// </summary>
+	public class Range50V : Range10V
+    {
+		public Range50V()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_50V; }
+        }
+
+        public override double Div
+        {
+            get { return 400; }
+        }
+    }
+
+	/// <summary> 
+	/// Range100Vの枠組み
+	/// </summary>
+	public class Range100V : Range10V
+    {
+		public Range100V()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_100V; }
+        }
+
+        public override double Div
+        {
+            get { return 200; }
+        }
+
+        public override double Exp
+        {
+            get { return 2; }
+        }
+
+        public override string Format
+        {
+            get { return "0.00"; }
+        }
+    }
+
+	/// <summary> 
+	/// Range200Vの枠組み
+	/// </summary>
+	public class Range200V : Range100V
+    {
+		public Range200V()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_200V; }
+        }
+
+        public override double Div
+        {
+            get { return 100; }
+        }
+    }
+
+	/// <summary> 
+	/// Range500Vの枠組み
+	/// </summary>
+	public class Range500V : Range100V
+    {
+		public Range500V()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_500V; }
+        }
+
+        public override double Div
+        {
+            get { return 40; }
+        }
+    }
+
+	/// <summary> 
+	/// Range1kVの枠組み
+	/// </summary>
+	public class Range1kV : Range100V
+    {
+		public Range1kV()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_1KV; }
+        }
+
+        public override double Div
+        {
+            get { return 20; }
+        }
+
+        public override double Exp
+        {
+            get { return 3; }
+        }
+
+        public override string Format
+        {
+            get { return "0.0"; }
+        }
+    }
+
+	/// <summary> 
+	/// 実効値レンジ: Div and Exp follow GetAdDivRms and GetAuxUnit, so full scale reads the span,
+	/// or 20 for a 25 span, the nearest that arithmetic reaches.
+	/// </summary>
+	public class Range10mVrms : Range
+    {
+		public Range10mVrms()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_10MVRMS; }
+        }
+
+        public override double Div
+        {
+            get { return 5000; }
+        }
+
+        public override double Exp
+        {
+            get { return 1; }
+        }
+
+        public override string Format
+        {
+            get { return "0.000"; }
+        }
+
+        public override string Unit
+        {
+            get { return "mV"; }
+        }
+    }
+
+	/// <summary> 
+	/// Range25mVrmsの枠組み
+	/// </summary>
+	public class Range25mVrms : Range10mVrms
+    {
+		public Range25mVrms()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_25MVRMS; }
+        }
+
+        public override double Div
+        {
+            get { return 20000; }
+        }
+    }
+
+	/// <summary> 
+	/// Range50mVrmsの枠組み
+	/// </summary>
+	public class Range50mVrms : Range10mVrms
+    {
+		public Range50mVrms()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_50MVRMS; }
+        }
+
+        public override double Div
+        {
+            get { return 25000; }
+        }
+    }
+
+	/// <summary> 
+	/// Range100mVrmsの枠組み
+	/// </summary>
+	public class Range100mVrms : Range10mVrms
+    {
+		public Range100mVrms()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_100MVRMS; }
+        }
+
+        public override double Div
+        {
+            get { return 5000; }
+        }
+
+        public override double Exp
+        {
+            get { return 2; }
+        }
+
+        public override string Format
+        {
+            get { return "0.00"; }
+        }
+    }
+
+	/// <summary> 
+	/// Range250mVrmsの枠組み
+	/// </summary>
+	public class Range250mVrms : Range100mVrms
+    {
+		public Range250mVrms()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_250MVRMS; }
+        }
+
+        public override double Div
+        {
+            get { return 20000; }
+        }
+    }
+
+	/// <summary> 
+	/// Range500mVrmsの枠組み
+	/// </summary>
+	public class Range500mVrms : Range100mVrms
+    {
+		public Range500mVrms()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_500MVRMS; }
+        }
+
+        public override double Div
+        {
+            get { return 25000; }
+        }
+    }
+
+	/// <summary> 
+	/// Range1Vrmsの枠組み
+	/// </summary>
+	public class Range1Vrms : Range10mVrms
+    {
+		public Range1Vrms()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_1VRMS; }
+        }
+
+        public override double Div
+        {
+            get { return 10000; }
+        }
+
+        public override double Exp
+        {
+            // GetAuxUnit takes 'k' here, which brings the display exponent back to 0.
+            get { return 3; }
+        }
+
+        public override string Format
+        {
+            get { return "0.0000"; }
+        }
+
+        public override string Unit
+        {
+            get { return "V"; }
+        }
+    }
+
+	/// <summary> 
+	/// Range2_5Vrmsの枠組み
+	/// </summary>
+	public class Range2_5Vrms : Range1Vrms
+    {
+		public Range2_5Vrms()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_2_5VRMS; }
+        }
+
+        public override double Div
+        {
+            get { return 20000; }
+        }
+
+        public override double Exp
+        {
+            get { return 0; }
+        }
+
+        public override string Format
+        {
+            get { return "0.0000"; }
+        }
+    }
+
+	/// <summary> 
+	/// Range5Vrmsの枠組み
+	/// </summary>
+	public class Range5Vrms : Range2_5Vrms
+    {
+		public Range5Vrms()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_5VRMS; }
+        }
+
+        public override double Div
+        {
+            get { return 25000; }
+        }
+    }
+
+	/// <summary> 
+	/// Range10Vrmsの枠組み
+	/// </summary>
+	public class Range10Vrms : Range1Vrms
+    {
+		public Range10Vrms()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_10VRMS; }
+        }
+
+        public override double Div
+        {
+            get { return 5000; }
+        }
+
+        public override double Exp
+        {
+            get { return 1; }
+        }
+
+        public override string Format
+        {
+            get { return "0.000"; }
+        }
+    }
+
+	/// <summary> 
+	/// Range25Vrmsの枠組み
+	/// </summary>
+	public class Range25Vrms : Range10Vrms
+    {
+		public Range25Vrms()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_25VRMS; }
+        }
+
+        public override double Div
+        {
+            get { return 20000; }
+        }
+    }
+
+	/// <summary> 
+	/// Range50Vrmsの枠組み
+	/// </summary>
+	public class Range50Vrms : Range10Vrms
+    {
+		public Range50Vrms()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_50VRMS; }
+        }
+
+        public override double Div
+        {
+            get { return 25000; }
+        }
+    }
+
+	/// <summary> 
+	/// Range100Vrmsの枠組み
+	/// </summary>
+	public class Range100Vrms : Range10Vrms
+    {
+		public Range100Vrms()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_100VRMS; }
+        }
+
+        public override double Div
+        {
+            get { return 5000; }
+        }
+
+        public override double Exp
+        {
+            get { return 2; }
+        }
+
+        public override string Format
+        {
+            get { return "0.00"; }
+        }
+    }
+
+	/// <summary> 
+	/// Range250Vrmsの枠組み
+	/// </summary>
+	public class Range250Vrms : Range100Vrms
+    {
+		public Range250Vrms()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_250VRMS; }
+        }
+
+        public override double Div
+        {
+            get { return 20000; }
+        }
+    }
+
+	/// <summary> 
+	/// Range500Vrmsの枠組み
+	/// </summary>
+	public class Range500Vrms : Range100Vrms
+    {
+		public Range500Vrms()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_500VRMS; }
+        }
+
+        public override double Div
+        {
+            get { return 25000; }
+        }
+    }
+
+	/// <summary> 
+	/// Range1kVrmsの枠組み
+	/// </summary>
+	public class Range1kVrms : Range100Vrms
+    {
+		public Range1kVrms()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_1KVRMS; }
+        }
+
+        public override double Div
+        {
+            get { return 5000; }
+        }
+
+        public override double Exp
+        {
+            get { return 3; }
+        }
+
+        public override string Format
+        {
+            get { return "0.0"; }
+        }
+    }
+
+	/// <summary> 
+	/// ひずみレンジ: ad / GetAdDiv / GetFmtFact(Exp) reads the span at full scale.
+	/// </summary>
+	public class Range400ust : Range
+    {
+		public Range400ust()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_400UST; }
+        }
+
+        public override double Div
+        {
+            get { return 4000; }
+        }
+
+        public override double Exp
+        {
+            get { return 3; }
+        }
+
+        public override string Format
+        {
+            get { return "0.0"; }
+        }
+
+        public override string Unit
+        {
+            get { return "uST"; }
+        }
+    }
+
+	/// <summary> 
+	/// Range500ustの枠組み
+	/// </summary>
+	public class Range500ust : Range400ust
+    {
+		public Range500ust()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_500UST; }
+        }
+
+        public override double Div
+        {
+            get { return 5000; }
+        }
+    }
+
+	/// <summary> 
+	/// Range800ustの枠組み
+	/// </summary>
+	public class Range800ust : Range400ust
+    {
+		public Range800ust()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_800UST; }
+        }
+
+        public override double Div
+        {
+            get { return 8000; }
+        }
+    }
+
+	/// <summary> 
+	/// Range1kustの枠組み
+	/// </summary>
+	public class Range1kust : Range400ust
+    {
+		public Range1kust()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_1KUST; }
+        }
+
+        public override double Div
+        {
+            get { return 10000; }
+        }
+    }
+
+	/// <summary> 
+	/// Range2kustの枠組み
+	/// </summary>
+	public class Range2kust : Range400ust
+    {
+		public Range2kust()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_2KUST; }
+        }
+
+        public override double Div
+        {
+            get { return 20000; }
+        }
+    }
+
+	/// <summary> 
+	/// Range4kustの枠組み
+	/// </summary>
+	public class Range4kust : Range400ust
+    {
+		public Range4kust()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_4KUST; }
+        }
+
+        public override double Div
+        {
+            get { return 4000; }
+        }
+
+        public override double Exp
+        {
+            get { return 4; }
+        }
+
+        public override string Format
+        {
+            get { return "0"; }
+        }
+    }
+
+	/// <summary> 
+	/// Range5kustの枠組み
+	/// </summary>
+	public class Range5kust : Range4kust
+    {
+		public Range5kust()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_5KUST; }
+        }
+
+        public override double Div
+        {
+            get { return 5000; }
+        }
+    }
+
+	/// <summary> 
+	/// Range8kustの枠組み
+	/// </summary>
+	public class Range8kust : Range4kust
+    {
+		public Range8kust()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_8KUST; }
+        }
+
+        public override double Div
+        {
+            get { return 8000; }
+        }
+    }
+
+	/// <summary> 
+	/// Range10kustの枠組み
+	/// </summary>
+	public class Range10kust : Range4kust
+    {
+		public Range10kust()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_10KUST; }
+        }
+
+        public override double Div
+        {
+            get { return 10000; }
+        }
+    }
+
+	/// <summary> 
+	/// Range20kustの枠組み
+	/// </summary>
+	public class Range20kust : Range4kust
+    {
+		public Range20kust()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_20KUST; }
+        }
+
+        public override double Div
+        {
+            get { return 20000; }
+        }
+    }
+
+	/// <summary> 
+	/// mV/Vレンジ: Div × 10^(Exp − 4) is the span, as ConvertDcbStrainSens.GetDcbRangFactor reads it.
+	/// </summary>
+	public class Range0_2mVpV : Range
+    {
+		public Range0_2mVpV()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_0_2MVV; }
+        }
+
+        public override double Div
+        {
+            get { return 20000; }
+        }
+
+        public override double Exp
+        {
+            get { return -1; }
+        }
+
+        public override string Format
+        {
+            get { return "0.00000"; }
+        }
+
+        public override string Unit
+        {
+            get { return "mV/V"; }
+        }
+    }
+
+	/// <summary> 
+	/// Range0_25mVpVの枠組み
+	/// </summary>
+	public class Range0_25mVpV : Range0_2mVpV
+    {
+		public Range0_25mVpV()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_0_25MVV; }
+        }
+
+        public override double Div
+        {
+            get { return 25000; }
+        }
+    }
+
+	/// <summary> 
+	/// Range0_4mVpVの枠組み
+	/// </summary>
+	public class Range0_4mVpV : Range0_2mVpV
+    {
+		public Range0_4mVpV()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_0_4MVV; }
+        }
+
+        public override double Div
+        {
+            get { return 4000; }
+        }
+
+        public override double Exp
+        {
+            get { return 0; }
+        }
+
+        public override string Format
+        {
+            get { return "0.0000"; }
+        }
+    }
+
+	/// <summary> 
+	/// Range0_5mVpVの枠組み
+	/// </summary>
+	public class Range0_5mVpV : Range0_4mVpV
+    {
+		public Range0_5mVpV()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_0_5MVV; }
+        }
+
+        public override double Div
+        {
+            get { return 5000; }
+        }
+    }
+
+	/// <summary> 
+	/// Range1mVpVの枠組み
+	/// </summary>
+	public class Range1mVpV : Range0_4mVpV
+    {
+		public Range1mVpV()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_1MVV; }
+        }
+
+        public override double Div
+        {
+            get { return 10000; }
+        }
+    }
+
+	/// <summary> 
+	/// Range2mVpVの枠組み
+	/// </summary>
+	public class Range2mVpV : Range0_4mVpV
+    {
+		public Range2mVpV()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_2MVV; }
+        }
+
+        public override double Div
+        {
+            get { return 20000; }
+        }
+    }
+
+	/// <summary> 
+	/// Range2_5mVpVの枠組み
+	/// </summary>
+	public class Range2_5mVpV : Range0_4mVpV
+    {
+		public Range2_5mVpV()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_2_5MVV; }
+        }
+
+        public override double Div
+        {
+            get { return 25000; }
+        }
+    }
+
+	/// <summary> 
+	/// Range4mVpVの枠組み
+	/// </summary>
+	public class Range4mVpV : Range0_4mVpV
+    {
+		public Range4mVpV()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_4MVV; }
+        }
+
+        public override double Div
+        {
+            get { return 4000; }
+        }
+
+        public override double Exp
+        {
+            get { return 1; }
+        }
+
+        public override string Format
+        {
+            get { return "0.000"; }
+        }
+    }
+
+	/// <summary> 
+	/// Range5mVpVの枠組み
+	/// </summary>
+	public class Range5mVpV : Range4mVpV
+    {
+		public Range5mVpV()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_5MVV; }
+        }
+
+        public override double Div
+        {
+            get { return 5000; }
+        }
+    }
+
+	/// <summary> 
+	/// Range10mVpVの枠組み
+	/// </summary>
+	public class Range10mVpV : Range4mVpV
+    {
+		public Range10mVpV()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_10MVV; }
+        }
+
+        public override double Div
+        {
+            get { return 10000; }
+        }
+    }
+
+	/// <summary> 
+	/// 温度レンジ: temperatures are read in tenths of a degree.
+	/// </summary>
+	public class Range2000degC : Range
+    {
+		public Range2000degC()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_TEMP_2000; }
+        }
+
+        public override double Div
+        {
+            get { return 10; }
+        }
+
+        public override double Exp
+        {
+            get { return 3; }
+        }
+
+        public override string Format
+        {
+            get { return "0.0"; }
+        }
+
+        public override string Unit
+        {
+            get { return "degC"; }
+        }
+    }
+
+	/// <summary> 
+	/// Range3000degFの枠組み
+	/// </summary>
+	public class Range3000degF : Range2000degC
+    {
+		public Range3000degF()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_TEMP_3000; }
+        }
+
+        public override string Unit
+        {
+            get { return "degF"; }
+        }
+    }
+
+	/// <summary> 
+	/// ロジックレンジ: ConvertLogic shows the bits, so only the code matters.
+	/// </summary>
+	public class RangeHi : Range
+    {
+		public RangeHi()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_HI; }
+        }
+
+        public override double Div
+        {
+            get { return 1; }
+        }
+
+        public override double Exp
+        {
+            get { return 4; }
+        }
+
+        public override string Format
+        {
+            get { return "0"; }
+        }
+
+        public override string Unit
+        {
+            get { return ""; }
+        }
+    }
+
+	/// <summary> 
+	/// パルスカウントレンジ: the count is shown as it is.
+	/// </summary>
+	public class RangePulseC : RangeHi
+    {
+		public RangePulseC()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_PULSEC; }
+        }
+
+        public override string Unit
+        {
+            get { return "count"; }
+        }
+    }
+
+	/// <summary> 
+	/// RangePulseRpmの枠組み
+	/// </summary>
+	public class RangePulseRpm : RangePulseC
+    {
+		public RangePulseRpm()
+		{
+		}
+
+        public override enRangCode Code
+        {
+            get { return enRangCode.RANG_PULSERPM; }
+        }
+
+        public override string Unit
+        {
+            get { return "rpm"; }
+        }
+    }
 }

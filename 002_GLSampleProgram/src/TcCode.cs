@@ -4,6 +4,56 @@ namespace GLSampleProgram
     /////==========================================
 
 	/// <summary>
+	/// 熱電対基底クラス: the type that Setup converts for
+	/// </summary>
+    public abstract class TcCode
+    {
+        public abstract enTcCode Code { get; }
+    }
+    public class TcCodeK : TcCode
+    {
+        public override enTcCode Code
+        {
+            get { return enTcCode.TC_K; }
+        }
+    }
+    public class TcCodeJ : TcCode
+    {
+        public override enTcCode Code
+        {
+            get { return enTcCode.TC_J; }
+        }
+    }
+    public class TcCodeT : TcCode
+    {
+        public override enTcCode Code
+        {
+            get { return enTcCode.TC_T; }
+        }
+    }
+    public class TcCodeR : TcCode
+    {
+        public override enTcCode Code
+        {
+            get { return enTcCode.TC_R; }
+        }
+    }
+    public class TcCodeE : TcCode
+    {
+        public override enTcCode Code
+        {
+            get { return enTcCode.TC_E; }
+        }
+    }
+    public class TcCodeB : TcCode
+    {
+        public override enTcCode Code
+        {
+            get { return enTcCode.TC_B; }
+        }
+    }
+
+	/// <summary>
 	/// 熱電対クラス
 	/// </summary>
     public class TcCodeS : TcCode

@@ -54,6 +54,20 @@ namespace GLSampleProgram.Tests
             ExecConvert(100000, new Eu("1.0", "+1.0", "100.0", "+100.0", "℃", new Range2000degC()));
 
         }
+        [TestMethod()]
+        public void ExeEuRoundsClampsAndRefusesAnOpenLine()
+        {
+            Eu eu = new Eu(0, 20000, 0, 10000, 2, "%");
+            Assert.AreEqual(6173, eu.ExeEu(12345));
+            Assert.AreEqual(-6173, eu.ExeEu(-12345));
+            Assert.AreEqual(AdExpect.EU_FS_UPPER, eu.ExeEu(200002));
+            Assert.AreEqual(AdExpect.EU_FS_UNDER, eu.ExeEu(-200002));
+            eu.InputLower = eu.InputUpper = 5;
+            eu.OutputLower = 1;
+            eu.OutputUpper = 2;
+            Assert.IsFalse(eu.BuildEuFactor());
+            Assert.AreEqual(0.5, eu.Factor);
+        }
         private void ExecConvert(int ad, Eu eu, string ans = "")
         {
             ConvertEu cnv = new ConvertEu();

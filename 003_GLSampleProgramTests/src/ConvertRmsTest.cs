@@ -5,7 +5,7 @@ using System.Diagnostics;
 namespace GLSampleProgram.Tests
 {
     /// <summary>
-    /// RMS conversion for each VRMS range, traced only, with no Assert.
+    /// RMS conversion for each Vrms range, traced only, with no Assert.
     /// </summary>
     [TestClass()]
     public class ConvertRmsTest
@@ -34,8 +34,8 @@ namespace GLSampleProgram.Tests
         }
         public void ConvertTestConcrete(int ad, Range range)
         {
-            // The measurement code is given at construction; only VRMS is tested here.
-            ConvertRms convertRms = new ConvertRms(eAmpMeasCode.VRMS);
+            // The measurement code is given at construction; only MEAS_RMS is tested here.
+            ConvertRms convertRms = new ConvertRms(eAmpMeasCode.MEAS_RMS);
             convertRms.Range = range;
             double real = double.NaN;
             convertRms.Exec(ad, out real);

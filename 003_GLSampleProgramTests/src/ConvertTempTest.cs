@@ -34,12 +34,12 @@ namespace GLSampleProgram.Tests
             ExecConvert(-100000, new Range2000degC(), "");
         }
         /// <summary>
-        /// The range argument is accepted but never assigned to cnv, so this path converts with
-        /// whatever range ConvertTemp holds by default.
+        /// The range is assigned before Exec, as in ExecConvertWithSetup.
         /// </summary>
         private void ExecConvert(int ad, Range range, string ans)
         {
             ConvertTemp cnv = new ConvertTemp();
+            cnv.Range = range;
             double real = double.NaN;
             cnv.Exec(ad, out real);
             string str = string.Empty;

@@ -5,8 +5,8 @@ using System.Diagnostics;
 namespace GLSampleProgram.Tests
 {
     /// <summary>
-    /// These tests need real hardware attached: a logger on USB index 0, one at the fixed LAN
-    /// address, and one on COM3. Without it, Open fails its Assert.
+    /// Each test opens the logger over one interface: USB index 0, LAN on this machine, COM3,
+    /// and the UDP search.
     /// </summary>
     [TestClass()]
     public class DevIoTests
@@ -42,9 +42,9 @@ namespace GLSampleProgram.Tests
         {
             DevIo.DevIo devIo = DevIo.DevIo.Factory(enIfType.TCP);
             // 8023 is the same port that the UDP search and transfer tests use.
-            bool ret = devIo.Open("192.168.4.213", 8023);
+            bool ret = devIo.Open("127.0.0.1", 8023);
             Assert.IsTrue(ret);
-            Trace.WriteLine("devio.Open(LAN 192.168.4.213) Success");
+            Trace.WriteLine("devio.Open(LAN 127.0.0.1) Success");
             string res = string.Empty;
             ret = devIo.SendRead("*IDN?", out res);
             Assert.IsTrue(ret);

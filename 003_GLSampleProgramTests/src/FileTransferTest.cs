@@ -88,5 +88,54 @@ namespace GLSampleProgram.Tests
             ret = devio.Close();
             Assert.IsTrue(ret);
         }
-    }
+    
+        [TestMethod()]
+        public void ReadTwoRecordsOfMemory()
+        {
+            DevIo.DevIo devio = DevIo.DevIo.Factory(enIfType.USB);
+            Assert.IsTrue(devio.Open(0));
+            FileTransfer fileTransfer = new FileTransfer(ref devio);
+            Assert.IsTrue(fileTransfer.TransOpen("MEM"));
+            string header;
+            Assert.IsTrue(fileTransfer.GetTransHeaderString(out header));
+            AdConvert adCnv = new AdConvert();
+            Assert.AreEqual(0, adCnv.Create(header));
+
+            ArrayList data;
+            Assert.IsTrue(fileTransfer.GetTransData(ref adCnv, out data, 1, 2));
+            int perRecord = adCnv.DataOrderList.Count - 1;
+            Assert.AreEqual(2 * perRecord, data.Count);
+            // analog CH1 of unit 1, the logic of unit 2, pulse CH2 of unit 3 (4 bytes)
+            int analog = fileTransfer.SearchTransData(ref adCnv, 1, 1);
+            int logic = fileTransfer.SearchTransData(ref adCnv, 2, 5);
+            int pulse = fileTransfer.SearchTransData(ref adCnv, 3, 2);
+            Assert.AreEqual("LogicU2", adCnv.DataOrderList[logic + 1]);
+            Assert.AreEqual("PulseU3-2", adCnv.DataOrderList[pulse + 1]);
+            Assert.AreEqual(-14400L, data[analog]);
+            Assert.AreEqual(-13800L, data[perRecord + analog]);
+            Assert.AreEqual(1L, data[logic]);
+            Assert.AreEqual(2L, data[perRecord + logic]);
+            Assert.AreEqual(1020L, data[pulse]);
+            Assert.AreEqual(1040L, data[perRecord + pulse]);
+            Assert.AreEqual(-1, fileTransfer.SearchTransData(ref adCnv, 1, 99));
+
+            Assert.IsTrue(fileTransfer.TransClose());
+            Assert.IsTrue(devio.Close());
+        }
+
+        [TestMethod()]
+        public void TransOpenDiskFileOrUnknownPath()
+        {
+            DevIo.DevIo devio = DevIo.DevIo.Factory(enIfType.TCP);
+            Assert.IsTrue(devio.Open("127.0.0.1", 8023));
+            FileTransfer fileTransfer = new FileTransfer(ref devio);
+            Assert.IsTrue(fileTransfer.TransOpen("SD1/DATA/SAMPLE.DAT"));
+            string header;
+            Assert.IsTrue(fileTransfer.GetTransHeaderString(out header));
+            StringAssert.Contains(header, "$Common$Data$Counts,3600\n");
+            Assert.IsTrue(fileTransfer.TransClose());
+            Assert.IsFalse(fileTransfer.TransOpen("SD1/DATA/NONE.DAT"));
+            Assert.IsTrue(devio.Close());
+        }
+}
 }

@@ -50,9 +50,9 @@ namespace GLSampleProgram.Tests
             //全レコードデータ取得
             ArrayList transDataList;
             st_AdConvertData conversedData = new st_AdConvertData();
-            // The loop only ends when unit 1, channel 1 drops out of the data. While it is present
-            // the test never finishes, and the transfer and device are never closed.
-            while (true)
+            // At most 10 polls, as in RealtimeDataTest. The loop ends early when unit 1, channel 1
+            // drops out of the data.
+            for (int num = 0; num < 10; num++)
             {
                 ret = freerunTransfer.GetTransData(ref adCnv, out transDataList, 0, 0);
                 //ユニット=1 / チャネル=1 を取り出す
@@ -78,6 +78,41 @@ namespace GLSampleProgram.Tests
                 System.Threading.Thread.Sleep(1000);
             }
 
+            // Closing runs in the reverse order of opening, as in FileTransferTest.
+            adCnv.Close();
+            ret = freerunTransfer.TransClose();
+            Assert.IsTrue(ret);
+            ret = devio.Close();
+            Assert.IsTrue(ret);
         }
-    }
+    
+        [TestMethod()]
+        public void DecodeMeasurements()
+        {
+            DevIo.DevIo devio = DevIo.DevIo.Factory(enIfType.COM);
+            Assert.IsTrue(devio.Open("COM3"));
+            FreerunTransfer freerunTransfer = new FreerunTransfer(ref devio);
+            string header;
+            Assert.IsTrue(freerunTransfer.GetTransHeaderString(out header));
+            AdConvert adCnv = new AdConvert();
+            Assert.AreEqual(0, adCnv.Create(header));
+            int analog = freerunTransfer.SearchTransData(ref adCnv, 1, 1);
+            int logic = freerunTransfer.SearchTransData(ref adCnv, 2, 1);
+            int pulse = freerunTransfer.SearchTransData(ref adCnv, 3, 2);
+            Assert.AreEqual("PulseU3-2", adCnv.AmpList[pulse]);
+
+            // each measurement is the logger's next sample
+            ArrayList data;
+            Assert.IsTrue(freerunTransfer.GetTransData(ref adCnv, out data));
+            Assert.AreEqual(adCnv.AmpList.Count, data.Count);
+            Assert.AreEqual(-14400L, data[analog]);
+            Assert.AreEqual(1L, data[logic]);
+            Assert.AreEqual(1020L, data[pulse]);
+            Assert.IsTrue(freerunTransfer.GetTransData(ref adCnv, out data));
+            Assert.AreEqual(-13800L, data[analog]);
+            Assert.AreEqual(2L, data[logic]);
+            Assert.AreEqual(1040L, data[pulse]);
+            Assert.IsTrue(devio.Close());
+        }
+}
 }

@@ -79,5 +79,45 @@ namespace GLSampleProgram.Tests
             ret = devIo.Close();
             Assert.IsTrue(ret);
         }
-    }
+    
+        [TestMethod()]
+        public void OneCsvAndAckOfBothFamilies()
+        {
+            foreach (bool gl7000 in new[] { true, false })
+            {
+                DevIo.DevIo devIo = DevIo.DevIo.Factory(enIfType.USB);
+                Assert.IsTrue(devIo.Open(0));
+                RealtimeData rtd = gl7000 ? new RealtimeDataGL7000(devIo) : (RealtimeData)new RealtimeDataGL980_2000(devIo);
+                short[] record;
+                uint bytes = 0;
+                Assert.IsTrue(rtd.One(out record, ref bytes));
+                Assert.AreEqual(bytes / 2, (uint)record.Length);
+                Assert.AreEqual(-14400, record[0]);
+                string csv;
+                Assert.IsTrue(rtd.OneCsv(out csv));
+                Assert.IsTrue(csv.StartsWith("-13800,"), csv);
+                // samples 1 to 3 were acquired since the last (no) ACK
+                short[][] table;
+                Assert.IsTrue(rtd.Ack(out table));
+                Assert.AreEqual(3, table.Length);
+                foreach (short[] row in table)
+                    Assert.AreEqual(bytes / 2, (uint)row.Length);
+                Assert.IsTrue(devIo.Close());
+            }
+        }
+
+        [TestMethod()]
+        public void GetDataDrainsAReplyThatIsNoBlock()
+        {
+            DevIo.DevIo devIo = DevIo.DevIo.Factory(enIfType.USB);
+            Assert.IsTrue(devIo.Open(0));
+            BinaryData binaryData = new BinaryData(devIo);
+            byte[] bytes;
+            uint length = 0;
+            Assert.IsFalse(binaryData.GetData(":MEAS:OUTP:NONE?", out bytes, ref length));
+            Assert.IsTrue(binaryData.GetData(":MEAS:OUTP:ONE?", out bytes, ref length));
+            Assert.AreEqual(-14400, (short)((bytes[0] << 8) | bytes[1]));
+            Assert.IsTrue(devIo.Close());
+        }
+}
 }
