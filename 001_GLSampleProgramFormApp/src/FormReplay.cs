@@ -52,6 +52,7 @@ namespace GLSampleProgramFormApp
                 trackBar_Recode.SetRange(1, (int)RecodeCounts);
                 numericUpDown_Recode.Maximum = RecodeCounts;
                 numericUpDown_Recode.Minimum = 1;
+                numericUpDown_Recode.Value = 1;
                 label_RecoadMax.Text = RecodeCounts.ToString();
                 // Shows the first record at once so the monitor is filled before the user moves
                 // anything.

@@ -228,8 +228,8 @@ namespace GLSampleProgram
 
             // Every per-call field is reset first, because the class reuses them between channels.
             // A leftover RangeObj, RangeName, en or Teds from the previous channel would otherwise
-            // leak into this conversion. CnvData starts as NaN, so a failed call never looks like a real
-            // zero reading.
+            // leak into this conversion. CnvData starts as NaN, so a failed call never looks like a
+            // real zero reading.
             AdConvertData.CnvData = Double.NaN;
             AdConvertData.ExpUnitName = "";
             AmpMeasCode = eAmpMeasCode.MEAS_NOP;

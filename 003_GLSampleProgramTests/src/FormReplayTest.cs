@@ -32,6 +32,10 @@ namespace GLSampleProgram.Tests
 
                 form.button_Connect_Click(form, EventArgs.Empty);
                 Assert.IsFalse(form.isConnect());
+                // connecting again starts at record 1 of the first channel
+                form.button_Connect_Click(form, EventArgs.Empty);
+                Assert.AreEqual(1, record.Value);
+                StringAssert.Contains(monitor.Text, "AD -14400");
             }
         }
     }
