@@ -132,8 +132,9 @@ namespace GLSampleProgram
                 // Each record is split into 16-bit values, half its byte count, so the record size
                 // is assumed to be even.
                 table[i] = new short[this.recordByte >> 1];
-                // BlockCopy keeps the host byte order, unlike One, which joins bytes big-endian.
-                Buffer.BlockCopy(bdata, offset, table[i], 0, (int)this.recordByte);
+                // Each pair of bytes is joined big-endian, as One does.
+                for (int j = 0; j < table[i].Length; j++)
+                    table[i][j] = (short)((bdata[offset + 2 * j] << 8) + bdata[offset + 2 * j + 1]);
             }
 
             return true;

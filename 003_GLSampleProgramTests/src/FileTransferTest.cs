@@ -88,7 +88,6 @@ namespace GLSampleProgram.Tests
             ret = devio.Close();
             Assert.IsTrue(ret);
         }
-    
         [TestMethod()]
         public void ReadTwoRecordsOfMemory()
         {
@@ -137,5 +136,5 @@ namespace GLSampleProgram.Tests
             Assert.IsFalse(fileTransfer.TransOpen("SD1/DATA/NONE.DAT"));
             Assert.IsTrue(devio.Close());
         }
-}
+    }
 }

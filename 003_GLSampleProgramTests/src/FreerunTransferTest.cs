@@ -85,7 +85,6 @@ namespace GLSampleProgram.Tests
             ret = devio.Close();
             Assert.IsTrue(ret);
         }
-    
         [TestMethod()]
         public void DecodeMeasurements()
         {
@@ -114,5 +113,5 @@ namespace GLSampleProgram.Tests
             Assert.AreEqual(1040L, data[pulse]);
             Assert.IsTrue(devio.Close());
         }
-}
+    }
 }

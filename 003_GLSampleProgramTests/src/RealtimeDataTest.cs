@@ -79,7 +79,6 @@ namespace GLSampleProgram.Tests
             ret = devIo.Close();
             Assert.IsTrue(ret);
         }
-    
         [TestMethod()]
         public void OneCsvAndAckOfBothFamilies()
         {
@@ -102,6 +101,8 @@ namespace GLSampleProgram.Tests
                 Assert.AreEqual(3, table.Length);
                 foreach (short[] row in table)
                     Assert.AreEqual(bytes / 2, (uint)row.Length);
+                // record 1 is the sample that One read
+                CollectionAssert.AreEqual(record, table[0]);
                 Assert.IsTrue(devIo.Close());
             }
         }
@@ -119,5 +120,5 @@ namespace GLSampleProgram.Tests
             Assert.AreEqual(-14400, (short)((bytes[0] << 8) | bytes[1]));
             Assert.IsTrue(devIo.Close());
         }
-}
+    }
 }
