@@ -673,7 +673,7 @@ namespace GLSampleProgram
             return adFmtFact[(int)exp];
         }
 
-        public static void ExpLimit(double val, double exp)
+        public static void ExpLimit(ref double val, ref double exp)
         {
             if (exp < 0.0)		                                // 値が0以下だったら
             {

@@ -130,7 +130,7 @@ namespace GLSampleProgram
 			byte[] bytes = new byte[readLen];
 			bool ret = devio.ReadBinary(out bytes, ref readLen);
 
-			if(readLen != 6)
+			if(!ret || readLen != 6)
             {
                 return false;
 			}
@@ -156,11 +156,12 @@ namespace GLSampleProgram
 
             // データを読み取る
             const int max = 3;
-            // The read is tried up to three times, each time asking again for the full length.
+            // The read is tried up to three times, each time asking again for the full length; a
+            // short read counts as a failure.
             for (int i=0; i<max; i++)
             {
                 ret = devio.ReadBinary(out bytes, ref readLen);
-                if (ret)
+                if (ret && readLen == number)
                     break;
 
                 if (readLen == number)

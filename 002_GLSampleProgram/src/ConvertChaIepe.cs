@@ -60,8 +60,8 @@ namespace GLSampleProgram
                     AdExpect.SET_VALUE rng;                                     // 範囲
                     rng.f = Range.Div;                                          // 中間値
                     rng.e = Range.Exp;                                          // 指数
-                    AdExpect.ExpLimit(ad, exp);                                 // 指数を余裕を持って最適化する
                     d = ad;
+                    AdExpect.ExpLimit(ref d, ref exp);                          // 指数を余裕を持って最適化する
                     d = d / div;
                     d = d / AdExpect.GetFmtFact(exp);                           // ここからデフォルトフォーマットの単位Max{GGG.gggggg}から画面で表現可能単位Max{kkk.kkkkkk}に単位変換する
                 }

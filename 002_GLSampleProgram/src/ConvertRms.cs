@@ -31,8 +31,8 @@ namespace GLSampleProgram
 				// so the displayed magnitude follows the prefix.
 				char auxUnit = AdExpect.GetAuxUnit(sv);
 				num += AdExpect.GetExpDiff(auxUnit);
-				AdExpect.ExpLimit(ad, num);
 				d = (double)ad;
+				AdExpect.ExpLimit(ref d, ref num);
 				d /= adDiv;
 				d /= AdExpect.GetFmtFact(num);
 				result = true;

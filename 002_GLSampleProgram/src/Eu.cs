@@ -229,7 +229,7 @@ namespace GLSampleProgram
 		}
 		/// <summary>
 		/// Counts the digits after the last "." in the upper output. More than four throws. For
-		/// example, "12.50" gives exp 2 and a stored value of 1250.
+		/// example, "12.50" gives exp 2 and a stored value of 1250; "100", with no ".", gives exp 4.
 		/// </summary>
 		public Eu(string il, string iu, string ol, string ou, string u, Range rang)
 		{
@@ -237,7 +237,7 @@ namespace GLSampleProgram
 			double div = rang.Div;
 			this.InputLower = (long)(double.Parse(il) * div);
 			this.InputUpper = (long)(double.Parse(iu) * div);
-			int num = ou.Length - ou.LastIndexOf(".") - 1;
+			int num = ou.Contains(".") ? ou.Length - ou.LastIndexOf(".") - 1 : -1;
 			this.exp = this.EuStrToExp[num];
 			div = this.EuExpFct[this.exp];
 			this.OutputLower = (long)(double.Parse(ol) * div);

@@ -65,7 +65,7 @@ namespace GLSampleProgram
 
             // openFile is only set after the device confirms the open, so TransClose only sends
             // CLOSE for a confirmed open.
-            openFile = filepath;
+            openFile = filepath == "" ? source : filepath;
 
             return ret;
         }
@@ -130,6 +130,8 @@ namespace GLSampleProgram
                 recLen = int.Parse(header.Substring(2, 6));
                 rdData = null;
                 ret = devIo.ReadBinary(out rdData, ref recLen);
+                if (!ret)
+                    return ret;
                 Dest = Encoding.ASCII.GetString(rdData);
                 // The two bytes after the payload are read and dropped so they are not left to
                 // corrupt the next reply.
@@ -187,7 +189,7 @@ namespace GLSampleProgram
                 }
                 else if (Str.Contains("Logic"))
                 {
-                    if (Str.Contains(StrUnit) == true)
+                    if (Str.EndsWith(StrUnit) == true)
                     {
                         ret = lpw;      // 見つかった
                         break;
@@ -232,6 +234,8 @@ namespace GLSampleProgram
             ///////////////////////
             // コマンド送信
             ret = devIo.SendCommand(":TRANS:OUTP:DATA?");
+            if (!ret)
+                return ret;
 
             int recLen = 10;
             byte[] rdData = null;
@@ -247,6 +251,8 @@ namespace GLSampleProgram
                 recLen = int.Parse(header.Substring(2, 6));
                 rdData = null;
                 ret = devIo.ReadBinary(out rdData, ref recLen);
+                if (!ret)
+                    return ret;
 
                 int nOfs = 0;
                 long wData = 0;

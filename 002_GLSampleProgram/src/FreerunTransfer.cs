@@ -44,6 +44,8 @@ namespace GLSampleProgram
                 recLen = int.Parse(header.Substring(2, 6));
                 rdData = null;
                 ret = devIo.ReadBinary(out rdData, ref recLen);
+                if (!ret)
+                    return ret;
                 Dest = Encoding.ASCII.GetString(rdData);
             }
             else
@@ -92,7 +94,7 @@ namespace GLSampleProgram
                 }
                 else if (Str.Contains("Logic"))
                 {
-                    if (Str.Contains(StrUnit) == true)
+                    if (Str.EndsWith(StrUnit) == true)
                     {
                         ret = lpw;      // 見つかった
                         break;
@@ -145,6 +147,8 @@ namespace GLSampleProgram
                 recLen = int.Parse(header.Substring(2, 6));
                 rdData = null;
                 ret = devIo.ReadBinary(out rdData, ref recLen);
+                if (!ret)
+                    return ret;
 
                 int nOfs = 0;
                 long wData = 0;

@@ -70,6 +70,10 @@ namespace GLSampleProgram
 			// 時間差を計算
 			var diffTime = GetElapsedTime();
 
+			// Nothing done yet gives no estimate.
+			if (elapsed == 0)
+				return TimeSpan.Zero;
+
 			//残りの時間 = 経過時間 * 残りの量 / 経過量
 			int tmp = (int)((diffTime.TotalSeconds * remain) / elapsed);
 			var remainTime = new TimeSpan(0, 0, tmp);

@@ -52,6 +52,8 @@ namespace GLSampleProgram.Tests
             ExecConvert(100000, new Eu("-1.0", "+1.0000", "-100.00", "+100.00", "芸能人", new Range1V()));
             ExecConvert(100000, new Eu("-10.0", "+15.0000", "-1000.0", "+200.00", "オキソ", new Range20mV()));
             ExecConvert(100000, new Eu("1.0", "+1.0", "100.0", "+100.0", "℃", new Range2000degC()));
+            // a whole number has no decimals
+            Assert.AreEqual(4, new Eu("-1.0", "+1.0", "-100", "+100", "kPa", new Range1V()).Exp);
 
         }
         [TestMethod()]

@@ -119,6 +119,8 @@ namespace GLSampleProgram.Tests
             Assert.AreEqual(-1, fileTransfer.SearchTransData(ref adCnv, 1, 99));
 
             Assert.IsTrue(fileTransfer.TransClose());
+            // the memory recording is closed on the logger too
+            Assert.IsFalse(fileTransfer.GetTransHeaderString(out header));
             Assert.IsTrue(devio.Close());
         }
 

@@ -118,6 +118,8 @@ namespace GLSampleProgram.Tests
             Assert.IsFalse(binaryData.GetData(":MEAS:OUTP:NONE?", out bytes, ref length));
             Assert.IsTrue(binaryData.GetData(":MEAS:OUTP:ONE?", out bytes, ref length));
             Assert.AreEqual(-14400, (short)((bytes[0] << 8) | bytes[1]));
+            // two bytes more than the block holds: a short read fails
+            Assert.IsFalse(binaryData.GetData(":MEAS:OUTP:ONE?", out bytes, ref length, 2));
             Assert.IsTrue(devIo.Close());
         }
     }
