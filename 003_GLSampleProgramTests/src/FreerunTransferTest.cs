@@ -52,38 +52,44 @@ namespace GLSampleProgram.Tests
             st_AdConvertData conversedData = new st_AdConvertData();
             // At most 10 polls, as in RealtimeDataTest. The loop ends early when unit 1, channel 1
             // drops out of the data.
-            for (int num = 0; num < 10; num++)
+            try
             {
-                ret = freerunTransfer.GetTransData(ref adCnv, out transDataList, 0, 0);
-                //ユニット=1 / チャネル=1 を取り出す
-                int unitNo = 1;
-                int chNo = 1;
-
-                int lst = freerunTransfer.SearchTransData(ref adCnv, unitNo, chNo);
-
-                if (-1 == lst)
+                for (int num = 0; num < 10; num++)
                 {
-                    break;
+                    ret = freerunTransfer.GetTransData(ref adCnv, out transDataList, 0, 0);
+                    //ユニット=1 / チャネル=1 を取り出す
+                    int unitNo = 1;
+                    int chNo = 1;
+
+                    int lst = freerunTransfer.SearchTransData(ref adCnv, unitNo, chNo);
+
+                    if (-1 == lst)
+                    {
+                        break;
+                    }
+
+                    long ad = (long)transDataList[lst];
+
+                    adCnv.Exec(unitNo, chNo, ad, ref conversedData);
+                    Trace.WriteLine(string.Format("CnvName ={0}, Unit={1}, Ch={2}, Range={3}, AD={4}, Data={5}, Str={6} {7} [{8}],[Teds = {9}]",
+                        conversedData.CnvName, conversedData.Uint, conversedData.Ch, conversedData.RangeName,
+                        conversedData.Ad, conversedData.CnvData, conversedData.StrCnvData, conversedData.ExpUnitName, conversedData.AmpUnitName,
+                        conversedData.Teds));
+
+                    // Polls about once per second.
+                    System.Threading.Thread.Sleep(1000);
                 }
-
-                long ad = (long)transDataList[lst];
-
-                adCnv.Exec(unitNo, chNo, ad, ref conversedData);
-                Trace.WriteLine(string.Format("CnvName ={0}, Unit={1}, Ch={2}, Range={3}, AD={4}, Data={5}, Str={6} {7} [{8}],[Teds = {9}]",
-                    conversedData.CnvName, conversedData.Uint, conversedData.Ch, conversedData.RangeName,
-                    conversedData.Ad, conversedData.CnvData, conversedData.StrCnvData, conversedData.ExpUnitName, conversedData.AmpUnitName,
-                    conversedData.Teds));
-
-                // Polls about once per second.
-                System.Threading.Thread.Sleep(1000);
             }
-
-            // Closing runs in the reverse order of opening, as in FileTransferTest.
-            adCnv.Close();
-            ret = freerunTransfer.TransClose();
-            Assert.IsTrue(ret);
-            ret = devio.Close();
-            Assert.IsTrue(ret);
+            finally
+            {
+                // Closing runs, also when a poll throws, in the reverse order of opening, as in
+                // FileTransferTest.
+                adCnv.Close();
+                ret = freerunTransfer.TransClose();
+                Assert.IsTrue(ret);
+                ret = devio.Close();
+                Assert.IsTrue(ret);
+            }
         }
         [TestMethod()]
         public void DecodeMeasurements()

@@ -22,22 +22,28 @@ namespace GLSampleProgram.Tests
             RealtimeDataGL7000 rtd = new RealtimeDataGL7000(devIo);
             short[] record = null;
             uint timeStamp = 0;
-            for (int num = 0; num < 10; num++)
+            try
             {
-                // timeStamp is passed by ref and reused across calls, so each read receives the
-                // value left by the previous one.
-                ret = rtd.One(out record, ref timeStamp);
-                Assert.IsTrue(ret);
-                Trace.Write("Record = ");
-                foreach (var item in record)
+                for (int num = 0; num < 10; num++)
                 {
-                    Trace.Write(string.Format("{0},", item));
+                    // timeStamp is passed by ref and reused across calls, so each read receives the
+                    // value left by the previous one.
+                    ret = rtd.One(out record, ref timeStamp);
+                    Assert.IsTrue(ret);
+                    Trace.Write("Record = ");
+                    foreach (var item in record)
+                    {
+                        Trace.Write(string.Format("{0},", item));
+                    }
+                    Trace.WriteLine("");
+                    System.Threading.Thread.Sleep(1000);
                 }
-                Trace.WriteLine("");
-                System.Threading.Thread.Sleep(1000);
             }
-            // デバイスI/O停止
-            ret = devIo.Close();
+            finally
+            {
+                // デバイスI/O停止
+                ret = devIo.Close();
+            }
             Assert.IsTrue(ret);
         }
         [TestMethod()]
@@ -50,16 +56,22 @@ namespace GLSampleProgram.Tests
             // リアルタイムデータ取得
             RealtimeDataGL7000 rtd = new RealtimeDataGL7000(devIo);
             string record = string.Empty;
-            for (int num = 0; num < 10; num++)
+            try
             {
-                // The CSV form returns one record as a single string instead of a short array.
-                ret = rtd.OneCsv(out record);
-                Assert.IsTrue(ret);
-                Trace.WriteLine("Record = " + record);
-                System.Threading.Thread.Sleep(1000);
+                for (int num = 0; num < 10; num++)
+                {
+                    // The CSV form returns one record as a single string instead of a short array.
+                    ret = rtd.OneCsv(out record);
+                    Assert.IsTrue(ret);
+                    Trace.WriteLine("Record = " + record);
+                    System.Threading.Thread.Sleep(1000);
+                }
             }
-            // デバイスI/O停止
-            ret = devIo.Close();
+            finally
+            {
+                // デバイスI/O停止
+                ret = devIo.Close();
+            }
             Assert.IsTrue(ret);
         }
         [TestMethod()]
