@@ -430,7 +430,7 @@ namespace GLSampleProgram
                     //ユニット、チャネル、AD値についてはそのまま出力
                     AdConvertData.Ad = ad;
                     AdConvertData.Ch = Ch;
-                    AdConvertData.Uint = Unit;
+                    AdConvertData.Unit = Unit;
 
                     //単位関連
                     AdConvertData.AmpUnitName = AmpUnitName;
@@ -866,18 +866,18 @@ namespace GLSampleProgram
             AnalysisHeaderParamobj.GetListData(StrainList, (int)e_StrainList.ID_ChaGFArmPolarity, out type);
             en = false;
             if (type == "On") en = true;
-            DcbPolarity DbcPolarity = new DcbPolarity(en);
+            DcbPolarity DcbPolarity = new DcbPolarity(en);
 
             long coeffWk = 0;
             AnalysisHeaderParamobj.GetListData(StrainList, (int)e_StrainList.ID_ChaGFTareOffset, out coeffWk);
-            DcbBas DbcBase = new DcbBas(coeffWk);
+            DcbBas DcbBas = new DcbBas(coeffWk);
             AnalysisHeaderParamobj.GetListData(StrainList, (int)e_StrainList.ID_ChaGFGain, out coeffWk);
             DcbCoeff DcbCoeff = new DcbCoeff(coeffWk);
 
-            DcbCal DcbCal = new DcbCal(DcbCoeff, DbcBase);
+            DcbCal DcbCal = new DcbCal(DcbCoeff, DcbBas);
             DcbCal.Eu = EuObj;
 
-            convert = new ConvertDcbStrainResi(this, AmpMeasCode, RangeObj, DcbCal, DbcPolarity);
+            convert = new ConvertDcbStrainResi(this, AmpMeasCode, RangeObj, DcbCal, DcbPolarity);
 
             return ad;
         }

@@ -11,10 +11,7 @@ namespace GLSampleProgram
         /// names.
         /// </summary>
         public string CnvName;          // 換算名称
-        /// <summary>
-        /// The field name Uint is used as it stands; it holds the unit number.
-        /// </summary>
-        public int Uint;                // 計測ユニット
+        public int Unit;                // 計測ユニット
         public int Ch;                  // ＣＨ番号
         public string RangeName;        // レンジ名称
         public long Ad;                 // ＡＤ値

@@ -5,7 +5,7 @@ namespace GLSampleProgram
 	/// The base converter returns NaN or an empty string and reports success. Subclasses supply the
 	/// real conversion.
 	/// </summary>
-	public class Convert : IConvert, IConvertDobule, IConvertString
+	public class Convert : IConvert, IConvertDouble, IConvertString
 	{
 		public Range Range
 		{

@@ -123,8 +123,8 @@ namespace GLSampleProgram
 			else
 			{
 				// This must run before GetDcbCalFactor. For firmware above 1.7, GetDcbRatedCapaExp
-				// reads the Exp that BuildFacotr leaves in Eu.
-				this.m_cal.BuildFacotr(base.Range);
+				// reads the Exp that BuildFactor leaves in Eu.
+				this.m_cal.BuildFactor(base.Range);
 				ConvertDcbStrainSens.stCollect dcbCalFactor = this.GetDcbCalFactor();
 				this.m_cal.Eu.Factor = dcbCalFactor.fct;
 				this.m_cal.Eu.Offset = (double)dcbCalFactor.ofs;

@@ -42,7 +42,7 @@ namespace GLSampleProgram
 		/// Eu must be assigned before this call. GetExp runs before AlignFactor because alignment
 		/// depends on that exponent.
 		/// </summary>
-		public void BuildFacotr(Range range)
+		public void BuildFactor(Range range)
         {
             double factor = GetFactor(range);
             int num = GetExp();

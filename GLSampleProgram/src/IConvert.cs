@@ -10,7 +10,7 @@ namespace GLSampleProgram
 	/// <summary>
 	/// 変換インターフェース（double型）
 	/// </summary>
-	interface IConvertDobule
+	interface IConvertDouble
     {
         /// <summary>
         /// Converts a raw AD value to a number; false means it could not be converted.

@@ -148,7 +148,7 @@ namespace GLSampleProgramFormApp
         /// </summary>
         public st_AdConvertData ReadRecode(int unit, int ch, int record)
         {
-            st_AdConvertData data = new st_AdConvertData { Uint = unit, Ch = ch };
+            st_AdConvertData data = new st_AdConvertData { Unit = unit, Ch = ch };
             if (!isConnect() || TransferObj == null || AdConvertObj == null)
                 return data;
             ArrayList transData;
@@ -161,10 +161,10 @@ namespace GLSampleProgramFormApp
         public void Setlabel_Monitor(st_AdConvertData data)
         {
             if (data.StrCnvData == null)
-                label_Monitor.Text = string.Format("Unit {0}  CH {1}\r\nNo data", data.Uint, data.Ch);
+                label_Monitor.Text = string.Format("Unit {0}  CH {1}\r\nNo data", data.Unit, data.Ch);
             else
                 label_Monitor.Text = string.Format("Unit {0}  CH {1}  ({2})\r\nRange {3}\r\nAD {4}\r\nValue {5} {6}",
-                    data.Uint, data.Ch, data.CnvName, data.RangeName, data.Ad, data.StrCnvData, data.ExpUnitName);
+                    data.Unit, data.Ch, data.CnvName, data.RangeName, data.Ad, data.StrCnvData, data.ExpUnitName);
         }
     }
 }

@@ -22,13 +22,13 @@ namespace GLSampleProgram.Tests
             enIfType connectType = enIfType.USB;
             // The address and port are used only when connectType is TCP.
             string connectStr = "192.168.0.1";
-            int connectIntestr = 8023;
+            int connectPort = 8023;
             int connectUsbIndex = 0;
             DevIo.DevIo devio = DevIo.DevIo.Factory(connectType);
             switch (connectType)
             {
                 case enIfType.TCP:
-                    Assert.IsTrue(devio.Open(connectStr, connectIntestr));
+                    Assert.IsTrue(devio.Open(connectStr, connectPort));
                     break;
                 case enIfType.USB:
                     Assert.IsTrue(devio.Open(connectUsbIndex));
@@ -75,7 +75,7 @@ namespace GLSampleProgram.Tests
 
                 adCnv.Exec(unitNo, chNo, ad, ref conversedData);
                 Trace.WriteLine(string.Format("CnvName ={0}, Unit={1}, Ch={2}, Range={3}, AD={4}, Data={5}, Str={6} {7} [{8}],[Teds = {9}]",
-                    conversedData.CnvName, conversedData.Uint, conversedData.Ch, conversedData.RangeName,
+                    conversedData.CnvName, conversedData.Unit, conversedData.Ch, conversedData.RangeName,
                     conversedData.Ad, conversedData.CnvData, conversedData.StrCnvData, conversedData.ExpUnitName, conversedData.AmpUnitName, 
                     conversedData.Teds));
             }
