@@ -940,9 +940,7 @@ namespace GLSampleProgram
         /// <returns>アンプ出力値(AD値)</returns>
         private long CreateConvert_Char(long ad, int Unit, int Ch)
         {
-            // The sensitivity is read by position 6 in the amp list, not by a named index. A
-            // change in the list layout changes it silently.
-            AnalysisHeaderParamobj.GetListData(AmpChList, 6, out SensFactor);
+            AnalysisHeaderParamobj.GetListData(AmpChList, (int)e_AmpChList.ID_ChaIepeSensitivity, out SensFactor);
 
             CnvName = "ConvertChaChar";
             convert = new ConvertChaChar(AmpMeasCode, SensFactor, Teds);
@@ -960,7 +958,7 @@ namespace GLSampleProgram
         /// <returns>アンプ出力値(AD値)</returns>
         private long CreateConvert_CharRms(long ad, int Unit, int Ch)
         {
-            AnalysisHeaderParamobj.GetListData(AmpChList, 6, out SensFactor);
+            AnalysisHeaderParamobj.GetListData(AmpChList, (int)e_AmpChList.ID_ChaIepeSensitivity, out SensFactor);
 
             CnvName = "ConvertCharRms";
             convert = new ConvertChaCharRms(AmpMeasCode, SensFactor, Teds);

@@ -15,7 +15,7 @@ namespace GLSampleProgram
         ID_AmpModel,            // アンプ型式
         ID_ChaMeas,             // 測定項目名
         ID_ChaRange,            // レンジ名
-        ID_ChaIepeSensitivity,  // 感度（AdConvert reads position 6 by number too）
+        ID_ChaIepeSensitivity,  // 感度
         ID_ChaIepeCurrent,      // 供給電流
         ID_ChaIepeTeds,         // TEDS
         ID_ChaTCRange,          // 熱電対・測温抵抗体のレンジ名

@@ -174,17 +174,17 @@ namespace GLSampleProgram
             AdExpect.stFactor fct;
             AdExpect.stOffset ofs;
 
-            if (m_cal.GetBas() == 32766)
+            if (m_cal.GetBas() == AdExpect.AD_MEAS_OFF)
             {                                                           // 測定オフだったらファクタ＝１
                 fct.fct = 1.0;
                 ofs.ofs = 0;
-                AdExpect.stCollect val = new AdExpect.stCollect(fct, ofs, 32766);
+                AdExpect.stCollect val = new AdExpect.stCollect(fct, ofs, (int)AdExpect.AD_MEAS_OFF);
                 return val;
             }
 
             double dCoeffl = m_cal.GetdCoeff() / 10000.0;               // ＤＢＣＡＬ感度調整量
             double factor = GetDcbRangFactor(ch);                   // レンジとＥＵ変換の乗算値を求める
-            if (this.m_func.m_FirmVer > 1.70)
+            if (this.m_func.m_FirmVer > AdExpect.MAIN_VER_INT_GL7000PLUS)
             {
                 enRatedOutputUnit unit = enRatedOutputUnit.RATED_OUTP_UV;
                 if (unit == enRatedOutputUnit.RATED_OUTP_MV) dCoeffl /= 1000.0;     // ＤｅｆＲａｔｅｄＯｕｔｐｕｔが漏れているかも・・・
@@ -195,7 +195,7 @@ namespace GLSampleProgram
 
             // Above firmware 1.70 the exponent is the calibration EU exponent. Otherwise it comes
             // from sensitivity and balance.
-            if (this.m_func.m_FirmVer > 1.70)
+            if (this.m_func.m_FirmVer > AdExpect.MAIN_VER_INT_GL7000PLUS)
             {
                 exp = GetDcbRatedCapaExp();
             }
@@ -250,7 +250,7 @@ namespace GLSampleProgram
             rc = DcbUeToMvv(rc, enStrainUnit.DCB_SU_MV);                // レンジをひずみ単位システムからｍＶ／Ｖº単位システムに合致するレンジを探す
             double factor = 2.0;                                        // ＲＥＳＩ計測時は、２ｍＶ／Ｖ＝２０００μＲ固定
             factor *= 1000.0;                                           // 単位調整ファクター工学単位(ｍＶ／Ｖ)とする
-            double factor1 = factor / 20000.0;                          // ２０００００μｓｔの分解能⇒μｓｔ 分解能に変換
+            double factor1 = factor / AdExpect.AD_FS;                          // ２０００００μｓｔの分解能⇒μｓｔ 分解能に変換
 
             return factor1;
         }

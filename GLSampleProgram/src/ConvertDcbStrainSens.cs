@@ -75,7 +75,7 @@ namespace GLSampleProgram
 			this.m_AnalysisHeaderParamobj = func.AnalysisHeaderParamobj;
 			string text;
 			// Only the exact text "On" in entry 5 turns on sign inversion.
-			this.m_AnalysisHeaderParamobj.GetListData(this.m_StrainList, 5, out text);
+			this.m_AnalysisHeaderParamobj.GetListData(this.m_StrainList, (int)e_StrainList.ID_ChaGFArmPolarity, out text);
 			bool en = false;
 			if (text == "On")
 			{
@@ -95,9 +95,9 @@ namespace GLSampleProgram
 				}
 			}
 			long val = 0L;
-			this.m_AnalysisHeaderParamobj.GetListData(this.m_StrainList, 7, out val);
+			this.m_AnalysisHeaderParamobj.GetListData(this.m_StrainList, (int)e_StrainList.ID_ChaGFTareOffset, out val);
 			DcbBas b = new DcbBas(val);
-			this.m_AnalysisHeaderParamobj.GetListData(this.m_StrainList, 8, out val);
+			this.m_AnalysisHeaderParamobj.GetListData(this.m_StrainList, (int)e_StrainList.ID_ChaGFGain, out val);
 			DcbCoeff c = new DcbCoeff(val);
 			DcbCal cal = new DcbCal(c, b);
 			cal.Eu = eu;
@@ -247,9 +247,9 @@ namespace GLSampleProgram
 		{
             ConvertDcbStrainSens.stCollect result = new ConvertDcbStrainSens.stCollect();
             // A base of 32766 skips coefficient scaling and returns factor 1 with exponent 32766.
-            if (this.m_cal.GetDcbBas().Val == 32766L)
+            if (this.m_cal.GetDcbBas().Val == AdExpect.AD_MEAS_OFF)
 			{
-				result.Set(1.0, 0, 32766);
+				result.Set(1.0, 0, (int)AdExpect.AD_MEAS_OFF);
 			}
 			else
 			{
@@ -258,7 +258,7 @@ namespace GLSampleProgram
 				double num2 = this.GetDcbRangFactor();
 				// Above firmware 1.7, a mV/V rated output is divided by 1000 and a uST rated
 				// output is doubled.
-				if ((double)this.m_func.m_FirmVer > 1.7)
+				if (this.m_func.m_FirmVer > AdExpect.MAIN_VER_INT_GL7000PLUS)
 				{
 					if (this.m_BasUnit == enRatedOutputUnit.RATED_OUTP_MV)
 					{
@@ -271,7 +271,7 @@ namespace GLSampleProgram
 				}
 				double fac = num2 * num;
 				int exp = 0;
-				if ((double)this.m_func.m_FirmVer > 1.7)
+				if (this.m_func.m_FirmVer > AdExpect.MAIN_VER_INT_GL7000PLUS)
 				{
 					exp = this.GetDcbRatedCapaExp();
 				}
@@ -375,7 +375,7 @@ namespace GLSampleProgram
 			set_VALUE = AdExpect.AdjustSetValue(set_VALUE);
 			double num = AdExpect.CnvSetValToDoubleNoPrefix(set_VALUE);
 			num *= 1000.0;
-			double result = num / 20000.0;
+			double result = num / AdExpect.AD_FS;
 			return result;
 		}
 	}

@@ -3,7 +3,7 @@ namespace GLSampleProgram
 	public static class Define
 	{
 		/// <summary>
-		/// This full-scale count matches the 20000 used in GetDcbRangFactor and in ConvertRh.
+		/// The same full-scale count as AdExpect.AD_FS.
 		/// </summary>
 		public static readonly int AD_FS = 20000;
 	}

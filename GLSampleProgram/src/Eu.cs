@@ -322,14 +322,14 @@ namespace GLSampleProgram
 			}
 			long num2 = (long)num;
 			long result;
-			// Results beyond ±100000 are replaced by the fixed codes 2147483644 and −2147483647.
-			if (num2 > 100000L || num2 > 2147483644L)
+			// Results beyond ±EU_UPPER are replaced by the codes EU_FS_UPPER and EU_FS_UNDER.
+			if (num2 > AdExpect.EU_UPPER || num2 > AdExpect.EU_FS_UPPER)
 			{
-				result = 2147483644L;
+				result = AdExpect.EU_FS_UPPER;
 			}
-			else if (num2 < -100000L || num2 < -2147483647L)
+			else if (num2 < AdExpect.EU_UNDER || num2 < AdExpect.EU_FS_UNDER)
 			{
-				result = -2147483647L;
+				result = AdExpect.EU_FS_UNDER;
 			}
 			else
 			{
