@@ -754,7 +754,6 @@ namespace GLSampleProgram
 
             String type;
             AnalysisHeaderParamobj.GetListData(StrainList, (int)e_StrainList.ID_ChaGFArmPolarity, out type);
-            if (type == "On") en = true;
 
 
             CnvName = "ConvertDcbStrainGage";
@@ -852,11 +851,6 @@ namespace GLSampleProgram
             AnalysisHeaderParamobj.GetListData(MeasureScaleList, (int)e_MeasureScaleList.ID_ChaEUUnits, out Txt_Unit);
 
             StrainList = AnalysisHeaderParamobj.GetStrain(Unit, Ch);
-
-            int sub;
-            AnalysisHeaderParamobj.GetListData(StrainList, (int)e_StrainList.ID_ChaGFTareOffset, out sub);
-            int gain;
-            AnalysisHeaderParamobj.GetListData(StrainList, (int)e_StrainList.ID_ChaGFGain, out gain);
 
             Eu EuObj = new Eu(R_Max, R_Min, F_Max, F_Min, res_int, Txt_Unit);
 

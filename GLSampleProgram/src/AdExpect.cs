@@ -133,7 +133,7 @@ namespace GLSampleProgram
             adret = AdExpect.CheckExpectValAd(val);
             euret = AdExpect.CheckExpectValEu(val);
 
-            ret = (adret || euret) ? true : false;
+            ret = adret || euret;
 
             return (ret);
         }
@@ -161,13 +161,13 @@ namespace GLSampleProgram
             }
             if (!ret)
             {                                                   // 上記のエラーでなかったらチェック
-                ret = AdExpect.CheckExpectValMax(val, (int)AD_OVR);     // ＡＤＣの正オーバチェック
+                ret = AdExpect.CheckExpectValMax(val, AD_OVR);     // ＡＤＣの正オーバチェック
                 if (ret)
                 {                                               // 正オーバだったら範囲外
                     return ret;                                 // 終了
                 }
 
-                ret = AdExpect.CheckExpectValMin(val, (int)-AD_OVR);    // ＡＤＣの負オーバチェック
+                ret = AdExpect.CheckExpectValMin(val, -AD_OVR);    // ＡＤＣの負オーバチェック
                 if (ret)
                 {                                               // 負オーバだったら範囲外
                     return ret;                                 // 終了
@@ -214,13 +214,13 @@ namespace GLSampleProgram
             }
             if (!ret)
             {                                                   // 上記のエラーでなかったらチェック
-                ret = AdExpect.CheckExpectValMax(val, (int)EU_UPPER);     // ＡＤＣの正オーバチェック
+                ret = AdExpect.CheckExpectValMax(val, EU_UPPER);     // ＡＤＣの正オーバチェック
                 if (ret)
                 {                                               // 正オーバだったら範囲外
                     return ret;                                 // 終了
                 }
 
-                ret = AdExpect.CheckExpectValMin(val, (int)EU_UNDER);    // ＡＤＣの負オーバチェック
+                ret = AdExpect.CheckExpectValMin(val, EU_UNDER);    // ＡＤＣの負オーバチェック
                 if (ret)
                 {                                               // 負オーバだったら範囲外
                     return ret;                                 // 終了
@@ -289,7 +289,7 @@ namespace GLSampleProgram
             maxret = AdExpect.CheckExpectValMax(val, maxlimit);     // ＡＤＣの正オーバチェック
             minret = AdExpect.CheckExpectValMin(val, minlimit);     // ＡＤＣの負オーバチェック
 
-            ret = (maxret || minret) ? true : false;
+            ret = maxret || minret;
 
             return (ret);
         }
@@ -547,7 +547,7 @@ namespace GLSampleProgram
         {
             bool ret = false;
 
-            if (val < (double)min)
+            if (val < min)
             {									// 負オーバだったら
                 ret = true;								// 範囲外
             }
@@ -558,7 +558,7 @@ namespace GLSampleProgram
         {
             bool ret = false;
 
-            if (val > (double)max)
+            if (val > max)
             {									// 正オーバだったら
                 ret = true;								// 範囲外と
             }
@@ -603,7 +603,7 @@ namespace GLSampleProgram
         {
             double ret = 0.0;
             double exp = val.e;
-            ret = (double)val.f / AdExpect.GetFmtFact(exp);
+            ret = val.f / AdExpect.GetFmtFact(exp);
             return ret;
         }
 
@@ -668,7 +668,7 @@ namespace GLSampleProgram
             int num = adFmtFact.Length;
 
             if (exp < 0 || exp >= num)
-                return 0.0f;
+                return 0.0;
 
             return adFmtFact[(int)exp];
         }
@@ -680,7 +680,7 @@ namespace GLSampleProgram
                 val = AdExpect.cnvDp(val, exp, 0);			    // 値を変換する
                 exp = 0.0;									    // 小数点以下を0に
             }
-            else if (exp > (double)4)			                // 値が4以上だったら
+            else if (exp > 4.0)			                // 値が4以上だったら
             {
                 val = AdExpect.cnvDp(val, exp, 4.0);			// 値を変換する
                 exp = 4.0;									    // 小数点以下を4に

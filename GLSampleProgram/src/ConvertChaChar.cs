@@ -73,12 +73,8 @@ namespace GLSampleProgram
                 // The sensitivity correction comes before the divisor, so the divisor acts on the
                 // corrected count.
                 ad = CnvAdFactorCha(ad);
-                double div = Range.Div;
-                div = AdExpect.GetAdDiv(m_AmpMeasCode, Range);              // ＡＤ値の分解能がコード桁数に収まっているか
+                double div = AdExpect.GetAdDiv(m_AmpMeasCode, Range);              // ＡＤ値の分解能がコード桁数に収まっているか
                 double exp = Range.Exp;
-                AdExpect.SET_VALUE rng;                                     // 範囲
-                rng.f = Range.Div;                                          // 中間値
-                rng.e = Range.Exp;                                          // 指数
                 d = ad;
                 d = d / div;
                 d = d / AdExpect.GetFmtFact(exp);                           // ここからデフォルトフォーマットの単位Max{GGG.gggggg}から画面で表現可能単位Max{kkk.kkkkkk}に単位変換する

@@ -54,12 +54,8 @@ namespace GLSampleProgram
                 {
                     // Same sensitivity and divisor path as ConvertChaChar.
                     ad = CnvAdFactorCha(ad);
-                    double div = Range.Div;
-                    div = AdExpect.GetAdDiv(m_AmpMeasCode, Range);              // ＡＤ値の分解能がコード桁数に収まっているか
+                    double div = AdExpect.GetAdDiv(m_AmpMeasCode, Range);              // ＡＤ値の分解能がコード桁数に収まっているか
                     double exp = Range.Exp;
-                    AdExpect.SET_VALUE rng;                                     // 範囲
-                    rng.f = Range.Div;                                          // 中間値
-                    rng.e = Range.Exp;                                          // 指数
                     d = ad;
                     AdExpect.ExpLimit(ref d, ref exp);                          // 指数を余裕を持って最適化する
                     d = d / div;

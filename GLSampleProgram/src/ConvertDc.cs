@@ -18,7 +18,7 @@ namespace GLSampleProgram
 				// The count is divided by the range divisor using double division. A zero Div
 				// gives infinity or NaN instead of throwing.
 				double div = base.Range.Div;
-				d = (double)ad;
+				d = ad;
 				d /= div;
 				result = true;
 			}

@@ -31,12 +31,9 @@ namespace GLSampleProgram
 			{
 				double adDiv = AdExpect.GetAdDiv(this.m_AmpMeasCode, base.Range);
 				double exp = base.Range.Exp;
-				AdExpect.SET_VALUE set_VALUE = new AdExpect.SET_VALUE();
-				set_VALUE.f = (double)base.Range.Div;
-				set_VALUE.e = base.Range.Exp;
 				// The polarity is applied after the marker check and before scaling.
 				ad = this.polarity.Exec(ad);
-				d = (double)ad;
+				d = ad;
 				d /= adDiv;
 				d /= AdExpect.GetFmtFact(exp);
 				result = true;

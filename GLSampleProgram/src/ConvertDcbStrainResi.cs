@@ -86,8 +86,7 @@ namespace GLSampleProgram
             else
             {                                                               // 範囲内
 
-                double div = Range.Div;
-                div = AdExpect.GetAdDiv( m_AmpMeasCode, Range );            // ＡＤ値の分解能がコード桁数に収まっているか
+                double div = AdExpect.GetAdDiv( m_AmpMeasCode, Range );            // ＡＤ値の分解能がコード桁数に収まっているか
                 if (m_AmpMeasCode == eAmpMeasCode.MEAS_RESI)
                 {                                                           // ひずみ抵抗
                     if (m_func.m_Teds == "On")
@@ -191,7 +190,7 @@ namespace GLSampleProgram
                 if (unit == enRatedOutputUnit.RATED_OUTP_UST) dCoeffl *= 2.0;       // ＤｅｆＲａｔｅｄＯｕｔｐｕｔが漏れているかも・・・
             }
             double coef = factor * dCoeffl;                             // ＤＢＣＡＬ感度調整量＋レンジ⇔ＥＵ変換の乗算値
-            int exp = (int)Range.Exp;
+            int exp;
 
             // Above firmware 1.70 the exponent is the calibration EU exponent. Otherwise it comes
             // from sensitivity and balance.
@@ -230,7 +229,7 @@ namespace GLSampleProgram
             if (dVal1 != 0.0)
             {
 
-                def = (int)Math.Log10((double)dVal1 + 0.00001);    // 小数点位置を求める
+                def = (int)Math.Log10(dVal1 + 0.00001);    // 小数点位置を求める
             }
             return def;
         }

@@ -127,7 +127,7 @@ namespace GLSampleProgram
 				this.m_cal.BuildFactor(base.Range);
 				ConvertDcbStrainSens.stCollect dcbCalFactor = this.GetDcbCalFactor();
 				this.m_cal.Eu.Factor = dcbCalFactor.fct;
-				this.m_cal.Eu.Offset = (double)dcbCalFactor.ofs;
+				this.m_cal.Eu.Offset = dcbCalFactor.ofs;
 				// Entry 3 is parsed on every call, and int.Parse throws if it is not an integer.
 				this.m_cal.Eu.Exp = int.Parse((string)this.m_CalibrationList[3]);
 				// Rescales the factor so it matches the display exponent. For example, Exp 2
@@ -254,7 +254,7 @@ namespace GLSampleProgram
 			else
 			{
 				// The coefficient is stored scaled by 10000, so 12345 means 1.2345.
-				double num = (double)this.m_cal.GetDcbCoeff().Val / 10000.0;
+				double num = this.m_cal.GetDcbCoeff().Val / 10000.0;
 				double num2 = this.GetDcbRangFactor();
 				// Above firmware 1.7, a mV/V rated output is divided by 1000 and a uST rated
 				// output is doubled.
@@ -285,16 +285,15 @@ namespace GLSampleProgram
 		}
 		private int GetDcbRatedCapaExp()
 		{
-			int exp = this.m_cal.Eu.Exp;
-			return exp;
+			return this.m_cal.Eu.Exp;
 		}
 		private int GetDcbRatedExp()
 		{
 			// Takes the integer part of log10 of |bas × coefficient × 2.2|, and returns 0 when the
 			// product is zero. For example, a coefficient of 1.0 and a base of 500 give 1100,
 			// which gives 3.
-			double num = (double)this.m_cal.GetDcbCoeff().Val / 10000.0;
-			double num2 = (double)this.m_cal.GetDcbBas().Val;
+			double num = this.m_cal.GetDcbCoeff().Val / 10000.0;
+			double num2 = this.m_cal.GetDcbBas().Val;
 			num2 = num2 * num * 2.2;
 			if (num2 < 0.0)
 			{
@@ -320,7 +319,7 @@ namespace GLSampleProgram
 			}
 			else if (exp < 4)
 			{
-				fac *= Math.Pow(10.0, (double)(4 - exp));
+				fac *= Math.Pow(10.0, 4 - exp);
 			}
 			else if (exp > 4)
 			{
@@ -371,7 +370,7 @@ namespace GLSampleProgram
             Range range = this.m_AnalysisHeaderParamobj.CreateRang(code);
 			AdExpect.SET_VALUE set_VALUE;
 			set_VALUE.e = range.Exp;
-			set_VALUE.f = (double)range.Div;
+			set_VALUE.f = range.Div;
 			set_VALUE = AdExpect.AdjustSetValue(set_VALUE);
 			double num = AdExpect.CnvSetValToDoubleNoPrefix(set_VALUE);
 			num *= 1000.0;

@@ -34,7 +34,7 @@ namespace GLSampleProgram
 					// Exp must be 0–4, or the lookup throws. The divisor is 10^(4−Exp), so 12345
 					// with Exp 2 gives 123.45.
 					double num2 = this.Eu.EuExpFct[this.Eu.Exp];
-					d = (double)num;
+					d = num;
 					d /= num2;
 					result = true;
 				}

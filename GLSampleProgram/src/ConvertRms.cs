@@ -24,14 +24,14 @@ namespace GLSampleProgram
 				double num = base.Range.Exp;
 				AdExpect.SET_VALUE sv = new AdExpect.SET_VALUE
 				{
-					f = (double)base.Range.Div,
+					f = base.Range.Div,
 					e = base.Range.Exp
 				};
 				// The auxiliary unit prefix shifts the exponent before the format factor is taken,
 				// so the displayed magnitude follows the prefix.
 				char auxUnit = AdExpect.GetAuxUnit(sv);
 				num += AdExpect.GetExpDiff(auxUnit);
-				d = (double)ad;
+				d = ad;
 				AdExpect.ExpLimit(ref d, ref num);
 				d /= adDiv;
 				d /= AdExpect.GetFmtFact(num);

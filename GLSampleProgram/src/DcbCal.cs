@@ -55,7 +55,7 @@ namespace GLSampleProgram
 			range = DcbCal.ChangeRangeUstTomVpV(range);
 			// Strain ranges are first replaced by their mV/V equivalents. For example, 2 kuST
 			// becomes 1 mV/V.
-			return this.coeff.dVal * (double)range.Div / 20.0;
+			return this.coeff.dVal * range.Div / 20.0;
 		}
 		private int GetExp()
 		{
@@ -133,7 +133,7 @@ namespace GLSampleProgram
 			}
 			else if (exp < 4)
 			{
-				fac *= Math.Pow(10.0, (double)(4 - exp));
+				fac *= Math.Pow(10.0, 4 - exp);
 			}
 			else if (exp > 4)
 			{

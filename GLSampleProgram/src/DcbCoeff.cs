@@ -21,7 +21,7 @@ namespace GLSampleProgram
 		{
 			get
 			{
-				return (double)this.val / 10000.0;
+				return this.val / 10000.0;
 			}
 			set
 			{

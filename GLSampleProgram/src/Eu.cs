@@ -275,7 +275,7 @@ namespace GLSampleProgram
 				else
 				{
 					num = 1.0 / div;
-					offset = (double)outputUpper - (double)inputUpper / div;
+					offset = outputUpper - inputUpper / div;
 				}
 			}
 			else
@@ -309,7 +309,7 @@ namespace GLSampleProgram
 		}
 		public long ExeEu(long ad)
 		{
-			double num = this.Factor * (double)ad;
+			double num = this.Factor * ad;
 			num += this.Offset;
 			// Rounds half away from zero, so 6172.5 becomes 6173 and −6172.5 becomes −6173.
 			if (num >= 0.0)

@@ -103,7 +103,7 @@ namespace GLSampleProgramFormApp
             // Writing the same value back to the slider does not loop, since the number box only
             // raises ValueChanged on a real change.
             trackBar_Recode.Value = (int)numericUpDown_Recode.Value;
-            Setlabel_Monitor(ReadRecode(m_Unit, m_Ch, (int)trackBar_Recode.Value));
+            Setlabel_Monitor(ReadRecode(m_Unit, m_Ch, trackBar_Recode.Value));
         }
 
         private void numericUpDown_Recode_KeyUp(object sender, KeyEventArgs e)
