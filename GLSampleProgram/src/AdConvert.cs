@@ -5,7 +5,7 @@ using System.Diagnostics;
 namespace GLSampleProgram
 {
     /// <summary>
-    /// AD变换接口
+    /// AD変換モジュール
     /// </summary>
     public class AdConvert
     {

@@ -113,7 +113,7 @@ namespace GLSampleProgram
         public const long EU_UPPER = 100000;                     // EU値の正の最大値(6桁を超える時はＦＳ
         public const long EU_UNDER = -100000;                    // EU値の負の最小値(-は0は記号が無い)
 
-        public const long MAX_PULSE = 500000000;                  // ﾊﾟﾙｽ計測ＡＤিの正の最大値(9桁を超える時はＦＳ超)
+        public const long MAX_PULSE = 500000000;                  // ﾊﾟﾙｽ計測ＡＤ値の正の最大値(9桁を超える時はＦＳ超)
         public const long MAX_PULSE_EU = 500000000;                  // ﾊﾟﾙｽ計測EU値の正の最大値(9桁を超える時はＦＳ超)
 
         public const double ERROR_VALUE = 1.7976931348623157E+308;   // エラー値

@@ -3,7 +3,7 @@ using System;
 namespace GLSampleProgram
 {
 	/// <summary> 
-	/// Rangessの枠組み
+	/// Range1mpssの枠組み
 	/// </summary>
 	public class Range1mpss : Range
 	{
@@ -38,7 +38,7 @@ namespace GLSampleProgram
 	}
 
 	/// <summary> 
-	/// Rangess2mpssの枠組み
+	/// Range2mpssの枠組み
 	/// </summary>
 	public class Range2mpss : Range1mpss
     {
@@ -63,7 +63,7 @@ namespace GLSampleProgram
 	}
 
 	/// <summary> 
-	/// Rangess5mpssの枠組み
+	/// Range5mpssの枠組み
 	/// </summary>
 	public class Range5mpss : Range1mpss
     {
@@ -93,7 +93,7 @@ namespace GLSampleProgram
     }
 
 	/// <summary> 
-	/// Rangess10mpssの枠組み
+	/// Range10mpssの枠組み
 	/// </summary>
 	public class Range10mpss : Range5mpss
     {
@@ -118,7 +118,7 @@ namespace GLSampleProgram
     }
 
 	/// <summary> 
-	/// Rangess20mpssの枠組み
+	/// Range20mpssの枠組み
 	/// </summary>
 	public class Range20mpss : Range5mpss
     {
@@ -143,7 +143,7 @@ namespace GLSampleProgram
     }
 
 	/// <summary> 
-	/// Rangess50mpssの枠組み
+	/// Range50mpssの枠組み
 	/// </summary>
 	public class Range50mpss : Range1mpss
     {
@@ -173,7 +173,7 @@ namespace GLSampleProgram
     }
 
 	/// <summary> 
-	/// Rangess100mpssの枠組み
+	/// Range100mpssの枠組み
 	/// </summary>
 	public class Range100mpss : Range50mpss
     {
@@ -198,7 +198,7 @@ namespace GLSampleProgram
     }
 
 	/// <summary> 
-	/// Rangess200mpssの枠組み
+	/// Range200mpssの枠組み
 	/// </summary>
 	public class Range200mpss : Range50mpss
     {
@@ -223,7 +223,7 @@ namespace GLSampleProgram
     }
 
 	/// <summary> 
-	/// Rangess500mpssの枠組み
+	/// Range500mpssの枠組み
 	/// </summary>
 	public class Range500mpss : Range1mpss
     {
@@ -253,7 +253,7 @@ namespace GLSampleProgram
     }
 
 	/// <summary> 
-	/// Rangess1kmpssの枠組み
+	/// Range1kmpssの枠組み
 	/// </summary>
 	public class Range1kmpss : Range500mpss
     {
@@ -273,7 +273,7 @@ namespace GLSampleProgram
     }
 
 	/// <summary> 
-	/// Rangess2kmpssの枠組み
+	/// Range2kmpssの枠組み
 	/// </summary>
 	public class Range2kmpss : Range1kmpss
     {
@@ -293,7 +293,7 @@ namespace GLSampleProgram
     }
 
 	/// <summary> 
-	/// Rangess5kmpssの枠組み
+	/// Range5kmpssの枠組み
 	/// </summary>
 	public class Range5kmpss : Range1kmpss
     {
@@ -323,7 +323,7 @@ namespace GLSampleProgram
     }
 
 	/// <summary> 
-	/// Rangess10kmpssの枠組み
+	/// Range10kmpssの枠組み
 	/// </summary>
 	public class Range10kmpss : Range5kmpss
     {
@@ -343,7 +343,7 @@ namespace GLSampleProgram
     }
 
 	/// <summary> 
-	/// Rangess20kmpssの枠組み
+	/// Range20kmpssの枠組み
 	/// </summary>
 	public class Range20kmpss : Range5kmpss
     {
@@ -363,7 +363,7 @@ namespace GLSampleProgram
     }
 
 	/// <summary> 
-	/// Rangess50kmpssの枠組み
+	/// Range50kmpssの枠組み
 	/// </summary>
 	public class Range50kmpss : Range5kmpss
     {
@@ -388,7 +388,7 @@ namespace GLSampleProgram
     }
 
 	/// <summary> 
-	/// Rangess100kmpssの枠組み
+	/// Range100kmpssの枠組み
 	/// </summary>
 	public class Range100kmpss : Range50kmpss
     {
@@ -409,7 +409,7 @@ namespace GLSampleProgram
 
 
 	/// <summary> 
-	/// Rangess
+	/// Range200mPaの枠組み
 	/// </summary>
 	public class Range200mPa : Range
 	{
@@ -444,7 +444,7 @@ namespace GLSampleProgram
     }
 
 	/// <summary> 
-	/// Rangess
+	/// Range400mPaの枠組み
 	/// </summary>
 	public class Range400mPa : Range200mPa
     {
@@ -474,7 +474,7 @@ namespace GLSampleProgram
     }
 
 	/// <summary> 
-	/// Rangess
+	/// Range500mPaの枠組み
 	/// </summary>
 	public class Range500mPa : Range400mPa
     {
@@ -494,7 +494,7 @@ namespace GLSampleProgram
     }
 
 	/// <summary> 
-	/// Rangess
+	/// Range1Paの枠組み
 	/// </summary>
 	public class Range1Pa : Range500mPa
     {
@@ -529,7 +529,7 @@ namespace GLSampleProgram
     }
 
 	/// <summary> 
-	/// Rangess
+	/// Range2Paの枠組み
 	/// </summary>
 	public class Range2Pa : Range1Pa
     {
@@ -549,7 +549,7 @@ namespace GLSampleProgram
     }
 
 	/// <summary> 
-	/// Rangess
+	/// Range4Paの枠組み
 	/// </summary>
 	public class Range4Pa : Range2Pa
     {
@@ -579,7 +579,7 @@ namespace GLSampleProgram
     }
 
 	/// <summary> 
-	/// Rangess
+	/// Range5Paの枠組み
 	/// </summary>
 	public class Range5Pa : Range4Pa
     {
@@ -598,7 +598,7 @@ namespace GLSampleProgram
     }
 
 	/// <summary> 
-	/// Rangess
+	/// Range10Paの枠組み
 	/// </summary>
 	public class Range10Pa : Range5Pa
     {
@@ -618,7 +618,7 @@ namespace GLSampleProgram
     }
 
 	/// <summary> 
-	/// Rangess
+	/// Range20Paの枠組み
 	/// </summary>
 	public class Range20Pa : Range10Pa
     {
@@ -638,7 +638,7 @@ namespace GLSampleProgram
     }
 
 	/// <summary> 
-	/// Rangess
+	/// Range40Paの枠組み
 	/// </summary>
 	public class Range40Pa : Range20Pa
     {
@@ -668,7 +668,7 @@ namespace GLSampleProgram
     }
 
 	/// <summary> 
-	/// Rangess
+	/// Range50Paの枠組み
 	/// </summary>
 	public class Range50Pa : Range40Pa
     {
@@ -688,7 +688,7 @@ namespace GLSampleProgram
     }
 
 	/// <summary> 
-	/// Rangess
+	/// Range100Paの枠組み
 	/// </summary>
 	public class Range100Pa : Range50Pa
     {
@@ -708,7 +708,7 @@ namespace GLSampleProgram
     }
 
 	/// <summary> 
-	/// Rangess
+	/// Range200Paの枠組み
 	/// </summary>
 	public class Range200Pa : Range100Pa
     {
@@ -728,7 +728,7 @@ namespace GLSampleProgram
     }
 
 	/// <summary> 
-	/// Rangess
+	/// Range400Paの枠組み
 	/// </summary>
 	public class Range400Pa : Range200Pa
     {
